@@ -478,7 +478,7 @@ namespace _CALBEZA_Software
                 // Backup Customers
                 writer.WriteStartElement("customers");
                 DbCustomer cust = new DbCustomer();
-                ArrayList customers = cust.GetCustomers();
+                System.Collections.Generic.List<TblCustomers> customers = cust.GetCustomers();
                 foreach (TblCustomers crec in customers)
                 {
                     custCount++;
@@ -539,7 +539,7 @@ namespace _CALBEZA_Software
                 // Backup Projects, etc.
                 writer.WriteStartElement("projects");
                 DbTimeLog timelog = new DbTimeLog();
-                ArrayList lst = timelog.GetProjects(-1);
+                System.Collections.Generic.List<TblProjects> lst = timelog.GetProjects(-1);
                 foreach (TblProjects prec in lst)
                 {
                     projCount++;

@@ -150,12 +150,12 @@ namespace _CALBEZA_Software
                     // 00:00:00" to "2016-03-10 23:59:59". The comparison is textual, so it orders
                     // correctly only when StartDate is stored in this same form.
                     string startDateStr = dateTimePickerStartDate.Value.ToUniversalTime().ToString("yyyy-MM-dd 00:00:00");
-                    string endDateStr = dateTimePickerEndDate.Value.ToUniversalTime().ToString("yyyy-MM-dd 23:59:59");
+                    string endBoundStr = dateTimePickerEndDate.Value.ToUniversalTime().ToString("yyyy-MM-dd 23:59:59");
                     // The clauses above may or may not have opened a WHERE. This picks the
                     // connector that keeps the SQL valid.
                     if (queryStr.Contains("WHERE")) queryStr += " AND";
                     else queryStr += " WHERE";
-                    queryStr += " (StartDate >= \"" + startDateStr + "\" AND StartDate <= \"" + endDateStr + "\")";
+                    queryStr += " (StartDate >= \"" + startDateStr + "\" AND StartDate <= \"" + endBoundStr + "\")";
 
                     if (textBoxSearch.Text.Length > 0)
                     {

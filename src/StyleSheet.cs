@@ -1,0 +1,2 @@
+// PLACEHOLDER: replaced by the real class.
+namespace _CALBEZA_Software { public class StyleSheet { public string StyleStr { get { return ""; } } } }
