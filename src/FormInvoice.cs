@@ -1,2 +1,20 @@
-// PLACEHOLDER: replaced by the real form.
-namespace _CALBEZA_Software { public class FormInvoice : System.Windows.Forms.Form { public string Invoice { get; set; } } }
+using System.Windows.Forms;
+
+namespace _CALBEZA_Software
+{
+    public partial class FormInvoice : Form
+    {
+        public FormInvoice()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The invoice entered, with surrounding white space trimmed.
+        /// </summary>
+        public string Invoice
+        {
+            get { return textBoxInvoice.Text.Trim(); }
+        }
+    }
+}
