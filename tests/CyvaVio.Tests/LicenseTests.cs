@@ -2,6 +2,7 @@ using Xunit;
 
 namespace _CALBEZA_Software.Tests
 {
+    [Collection("CyvaVio")]
     public class LicenseTests : TestEnv
     {
         [Fact]

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace _CALBEZA_Software.Tests
 {
+    [Collection("CyvaVio")]
     public class StoreTests : TestEnv
     {
         [Fact]

@@ -16,6 +16,7 @@ namespace _CALBEZA_Software.Tests
     /// Each test gets its own settings store, log and SQLite file under a temporary folder:
     /// Mono's ApplicationData follows XDG_CONFIG_HOME.
     /// </summary>
+    [Collection("CyvaVio")]
     public abstract class TestEnv : IDisposable
     {
         protected readonly string Dir = Path.Combine(Path.GetTempPath(), "cyvavio-" + Guid.NewGuid().ToString("N"));
@@ -28,10 +29,37 @@ namespace _CALBEZA_Software.Tests
             Calbeza.RegisterApp(_CALBEZA.AppCode.TimeLogger, "CyvaVio");
             Calbeza.SetStringSetting(4, "", "timelog", Path.Combine(Dir, "timelog.db"));
             Calbeza.SetStringSetting(4, "", "LicenseServer", LicenseServerStandIn.Url);
+            AppSettings["LoginName"] = "";
+            AppSettings["MainX"] = -1;
+            AppSettings["MainY"] = -1;
+        }
+
+        /// <summary>
+        /// Form1's user settings, as a new machine has them.
+        /// </summary>
+        protected static System.Configuration.ApplicationSettingsBase AppSettings
+        {
+            get { return (System.Configuration.ApplicationSettingsBase)typeof(Form1).Assembly.GetType("_CALBEZA_Software.Properties.Settings").GetProperty("Default").GetValue(null); }
+        }
+
+        /// <summary>
+        /// Starts Form1 as Program does and answers its start-up prompts: the login, the licence
+        /// key and the licence error. Returns when the licence check has set the title.
+        /// </summary>
+        protected Form1 StartForm1(Action<string> licenseError = null)
+        {
+            Ui.When<FormLogin>(f => { f.UserName = "ann"; Ui.Click(f, "buttonOK"); });
+            Ui.When<FormLicense>(f => { Ui.Find<TextBox>(f, "textBoxKey").Text = "KEY-1"; Ui.Click(f, "buttonOK"); });
+            Ui.When<FormMessage>(f => { licenseError?.Invoke(f.Message); Ui.Click(f, "buttonOK"); });
+            Form1 form = new Form1();
+            form.Show();
+            Assert.True(Ui.Pump(() => form.Text.Contains("[Unlicensed]")));
+            return form;
         }
 
         public void Dispose()
         {
+            Ui.StopAll();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
             try { Directory.Delete(Dir, true); } catch (IOException) { }
@@ -78,6 +106,14 @@ namespace _CALBEZA_Software.Tests
     /// </summary>
     public static class Ui
     {
+        private static readonly System.Collections.Generic.List<Timer> _Pending = new System.Collections.Generic.List<Timer>();
+
+        public static void StopAll()
+        {
+            _Pending.ForEach(t => t.Stop());
+            _Pending.Clear();
+        }
+
         public static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true).Single();
@@ -104,6 +140,7 @@ namespace _CALBEZA_Software.Tests
                 if (f != null)
                     act(f);
             };
+            _Pending.Add(timer);
             timer.Start();
         }
 
@@ -161,13 +198,16 @@ namespace _CALBEZA_Software.Tests
         }
     }
 
+    [CollectionDefinition("CyvaVio")]
+    public class CyvaVioCollection : ICollectionFixture<LicenseServerStandIn> { }
+
     /// <summary>
-    /// The licence-server stand-in from stubs/, started once on a free loopback port.
+    /// The licence-server stand-in from stubs/, on a free loopback port while the tests run.
     /// </summary>
-    public static class LicenseServerStandIn
+    public class LicenseServerStandIn : IDisposable
     {
-        private static readonly Lazy<string> _Url = new Lazy<string>(Start);
-        public static string Url { get { return _Url.Value; } }
+        public static string Url { get; private set; }
+        private readonly Process _Process;
 
         public static int FreePort()
         {
@@ -178,17 +218,21 @@ namespace _CALBEZA_Software.Tests
             return port;
         }
 
-        private static string Start()
+        public LicenseServerStandIn()
         {
             int port = FreePort();
-            Process p = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LicenseServer.exe") + "\" " + port)
+            _Process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LicenseServer.exe") + "\" " + port)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true
             });
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { p.Kill(); } catch (Exception) { } };
-            p.StandardOutput.ReadLine();
-            return "http://127.0.0.1:" + port + "/v1/license";
+            _Process.StandardOutput.ReadLine();
+            Url = "http://127.0.0.1:" + port + "/v1/license";
+        }
+
+        public void Dispose()
+        {
+            _Process.Kill();
         }
     }
 }
