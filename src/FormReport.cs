@@ -6,7 +6,6 @@ namespace _CALBEZA_Software
     public partial class FormReport : Form
     {
         private string _Html = "";
-        private string _Csv = "";
 
         public FormReport()
         {
@@ -29,11 +28,7 @@ namespace _CALBEZA_Software
         /// <summary>
         /// The same report as CSV, written out by Save.
         /// </summary>
-        public string Csv
-        {
-            get { return _Csv; }
-            set { _Csv = value; }
-        }
+        public string Csv { get; set; } = "";
 
         private void buttonSave_Click(object sender, EventArgs e)
         {

@@ -85,6 +85,22 @@ namespace _CALBEZA_Software.Tests
         }
 
         [Fact]
+        public void ViewOpensTheViewerOnceWhileUnlicensed()
+        {
+            AddEntry(1, 10, DateTime.Now.AddHours(-1), 2m, "listed");
+            Form1 form = StartForm1();
+            int rows = -1;
+            Ui.When<FormViewLog>(f => { rows = Ui.Find<ListView>(f, "listView1").Items.Count; Ui.Click(f, "buttonCancel"); });
+            Ui.Click(form, "buttonView");
+            Assert.Equal(1, rows);
+
+            string refusal = null;
+            Ui.WhenMessage("Unlicensed", "OK", t => refusal = t);
+            Ui.Click(form, "buttonView");
+            Assert.Contains("requires a license", refusal);
+        }
+
+        [Fact]
         public void SettingsStartsTheSettingsManager()
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "calbezaSettingsMgr.exe");

@@ -8,7 +8,7 @@ namespace _CALBEZA_Software.Tests
     public class ProjectsTests : TestEnv
     {
         [Fact]
-        public void AddsRefusesAnEmptyNameAndDeletes()
+        public void AddsSavesRefusesAnEmptyNameAndDeletes()
         {
             AddCustomer(1, "Acme Ltd", "Acme");
             AddCustomer(2, "Beta Inc", "Beta");
@@ -25,6 +25,11 @@ namespace _CALBEZA_Software.Tests
             Assert.Equal(95m, added.DefaultBillingRate);
             Assert.Empty(new DbTimeLog().GetProjects(1));
 
+            Ui.Find<ListBox>(form, "listBoxProjects").SelectedItem = "Audit";
+            name.Text = "Audit 2027";
+            Ui.Click(form, "buttonSave");
+            Assert.Equal(added.Id, new DbTimeLog().GetProjects(2).Single(p => p.Name == "Audit 2027").Id);
+
             name.Text = " ";
             string refusal = null;
             Ui.WhenMessage("Projects", "OK", t => refusal = t);
@@ -32,7 +37,7 @@ namespace _CALBEZA_Software.Tests
             Assert.Equal("Enter a project name.", refusal);
             Assert.Single(new DbTimeLog().GetProjects(-1));
 
-            Ui.Find<ListBox>(form, "listBoxProjects").SelectedItem = "Audit";
+            Ui.Find<ListBox>(form, "listBoxProjects").SelectedItem = "Audit 2027";
             Ui.WhenMessage("Delete?", "Yes");
             Ui.Click(form, "buttonDelete");
             Assert.Empty(new DbTimeLog().GetProjects(-1));
