@@ -43,14 +43,20 @@ namespace _CALBEZA_Software
         /// <summary>
         /// The values are bound in order as @p0, @p1, ...
         /// </summary>
+        private static SQLiteCommand Command(SQLiteConnection conn, string sql, object[] values)
+        {
+            SQLiteCommand cmd = conn.CreateCommand();
+            cmd.CommandText = sql;
+            for (int i = 0; i < values.Length; i++)
+                cmd.Parameters.AddWithValue("@p" + i, values[i]);
+            return cmd;
+        }
+
         internal static int Execute(string sql, params object[] values)
         {
             using (SQLiteConnection conn = OpenConnection())
-            using (SQLiteCommand cmd = conn.CreateCommand())
+            using (SQLiteCommand cmd = Command(conn, sql, values))
             {
-                cmd.CommandText = sql;
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 return cmd.ExecuteNonQuery();
             }
         }
@@ -59,11 +65,8 @@ namespace _CALBEZA_Software
         {
             List<T> list = new List<T>();
             using (SQLiteConnection conn = OpenConnection())
-            using (SQLiteCommand cmd = conn.CreateCommand())
+            using (SQLiteCommand cmd = Command(conn, sql, values))
             {
-                cmd.CommandText = sql;
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 using (SQLiteDataReader reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())
