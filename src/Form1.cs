@@ -634,7 +634,9 @@ namespace _CALBEZA_Software
 
         /// <summary>
         /// Returns OK when the dialog is cancelled or the file no longer exists, so nothing is
-        /// shown in those cases. Returns Exception, with no message, when the XML can't be parsed.
+        /// shown in those cases. Returns Exception when the XML can't be parsed or a section of the
+        /// backup is missing (the sections before it are already restored); the menu handler then
+        /// shows the error.
         /// </summary>
         private _CALBEZA.Result DoRestore()
         {
@@ -673,6 +675,7 @@ namespace _CALBEZA_Software
 
             // Load the Customers
             System.Xml.XmlNode customers = GetAppNode(doc, "customers");
+            if (customers == null) return _CALBEZA.Result.Exception;
             // Customers are restored before projects and time logs, matching the backup order.
             // Records keep the ids stored in the file, so references between sections line up.
             foreach (System.Xml.XmlNode crec in customers.SelectNodes("customer"))
@@ -711,6 +714,7 @@ namespace _CALBEZA_Software
 
             // Load the Projects
             System.Xml.XmlNode projects = GetAppNode(doc, "projects");
+            if (projects == null) return _CALBEZA.Result.Exception;
             foreach (System.Xml.XmlNode rec in projects.SelectNodes("project"))
             {
                 TblProjects proj = new TblProjects();
@@ -729,13 +733,14 @@ namespace _CALBEZA_Software
 
             // Load the Entries
             System.Xml.XmlNode timelogs = GetAppNode(doc, "timelogs");
+            if (timelogs == null) return _CALBEZA.Result.Exception;
             foreach (System.Xml.XmlNode rec in timelogs.SelectNodes("timelog"))
             {
                 TblTimeLog e = new TblTimeLog();
 
                 // Main info
                 e.CustomerId = GetIntegerAttribute(rec, "customer", -1);
-                // A fixed timestamp is used when the timelog element has no usable node.
+                // A fixed timestamp is used when the timelog element has no added attribute.
                 e.AddedDate = GetStringAttribute(rec, "added", "2017-01-01 00:00:00");
                 e.ProjectId = GetIntegerAttribute(rec, "project", -1);
 
@@ -806,7 +811,7 @@ namespace _CALBEZA_Software
         {
             try
             {
-                return node.Attributes[attribName]?.InnerText;
+                return node.Attributes[attribName]?.InnerText ?? def;
             }
             catch (System.Exception e)
             {
@@ -817,10 +822,8 @@ namespace _CALBEZA_Software
         {
             try
             {
-                // Convert.ToInt32 of a null string gives 0. A missing attribute on an existing
-                // node therefore reads as 0, and the default applies only to a null node or text
-                // that isn't a number.
-                return Convert.ToInt32(node.Attributes[attribName]?.InnerText);
+                // A missing attribute, a null node or text that isn't a number gives the default.
+                return Convert.ToInt32(node.Attributes[attribName]?.InnerText ?? def.ToString());
             }
             catch (System.Exception e)
             {
@@ -927,7 +930,8 @@ namespace _CALBEZA_Software
 
         private void RestoreContextMenu_Click(object sender, System.EventArgs e)
         {
-            DoRestore();
+            if (DoRestore() != _CALBEZA.Result.OK)
+                System.Windows.Forms.MessageBox.Show("Restore failed. The file is not a backup.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void ManageProjectsContextMenu_Click(object sender, System.EventArgs e)

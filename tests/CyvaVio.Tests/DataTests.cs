@@ -53,7 +53,7 @@ namespace _CALBEZA_Software.Tests
         }
 
         [Fact]
-        public void AFileThatIsNotXmlRestoresNothing()
+        public void AFileThatIsNotABackupRestoresNothing()
         {
             AddCustomer(1, "Acme Ltd", "Acme");
             AddEntry(1, -1, DateTime.Now, 2m, "kept");
@@ -62,10 +62,16 @@ namespace _CALBEZA_Software.Tests
             Directory.CreateDirectory(folder);
             string junk = folder + "\\junk.xml";
             File.WriteAllText(junk, "this is not <xml");
+            string other = folder + "\\other.xml";
+            File.WriteAllText(other, "<settings><customers /></settings>");
 
             Form1 form = StartForm1();
-            Ui.WhenOpenFile(junk);
-            Ui.Find<Button>(form, "buttonBackup").ContextMenu.MenuItems[1].PerformClick();
+            foreach (string file in new[] { junk, other })
+            {
+                Ui.WhenOpenFile(file);
+                Ui.WhenMessage("Backup", "OK");
+                Ui.Find<Button>(form, "buttonBackup").ContextMenu.MenuItems[1].PerformClick();
+            }
 
             Assert.Equal(before, Dump());
         }
