@@ -145,12 +145,12 @@ namespace _CALBEZA_Software
                         dateTimePickerEndDate.Value = dateTimePickerStartDate.Value;
                     }
 
-                    // Both bounds take the date part of the UTC-converted picker value and pin the
-                    // time to the ends of that day. For 2016-03-10 the range is "2016-03-10
-                    // 00:00:00" to "2016-03-10 23:59:59". The comparison is textual, so it orders
-                    // correctly only when StartDate is stored in this same form.
-                    string startDateStr = dateTimePickerStartDate.Value.ToUniversalTime().ToString("yyyy-MM-dd 00:00:00");
-                    string endBoundStr = dateTimePickerEndDate.Value.ToUniversalTime().ToString("yyyy-MM-dd 23:59:59");
+                    // Both bounds take the local day of the picker value, from its start to its
+                    // last second, in UTC as StartDate is stored. For 2016-03-10 at UTC+2 the range
+                    // is "2016-03-09 22:00:00" to "2016-03-10 21:59:59". The comparison is textual,
+                    // so it orders correctly only when StartDate is stored in this same form.
+                    string startDateStr = dateTimePickerStartDate.Value.Date.ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss");
+                    string endBoundStr = dateTimePickerEndDate.Value.Date.AddDays(1).AddSeconds(-1).ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss");
                     // The clauses above may or may not have opened a WHERE. This picks the
                     // connector that keeps the SQL valid.
                     if (queryStr.Contains("WHERE")) queryStr += " AND";
@@ -384,7 +384,9 @@ namespace _CALBEZA_Software
             formTimeLog.Editing = true;
 
             // A cancelled edit is neither logged nor followed by a reload.
-            if (formTimeLog.ShowDialog() == DialogResult.Cancel) return;
+            DialogResult result = formTimeLog.ShowDialog();
+            formTimeLog.Dispose();
+            if (result == DialogResult.Cancel) return;
 
             this._CALBEZA.Log(_CALBEZA.AppCode.TimeLogger, _CALBEZA.EventCode.General, "", "Time log record updated. <" + recordId.ToString() + ">");
             RefreshList();
@@ -585,9 +587,8 @@ namespace _CALBEZA_Software
             {
                 int recordId = Convert.ToInt32(item.SubItems[0].Text);
                 dateStr = item.SubItems[1].Text;
-                // Needs at least 10 characters in the End Date column. "2016-03-10 14:25" becomes
-                // "2016-03-10".
-                dateStr = dateStr.Substring(0, 10);
+                // "2016-03-10 14:25" becomes "2016-03-10"; an empty End Date stays empty.
+                if (dateStr.Length > 10) dateStr = dateStr.Substring(0, 10);
                 string sCustomerName = item.SubItems[2].Text;
                 string sProjectName = item.SubItems[3].Text;
                 string sVersion = item.SubItems[4].Text;
@@ -631,6 +632,7 @@ namespace _CALBEZA_Software
             report.Csv = csv;
 
             report.ShowDialog();
+            report.Dispose();
         }
 
     }

@@ -73,6 +73,29 @@ namespace _CALBEZA_Software.Tests
         }
 
         [Fact]
+        public void ListsTheLocalDayAheadOfUtc()
+        {
+            string tz = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Pacific/Auckland");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                DateTime day = DateTime.Today.AddDays(-3);
+                AddEntry(1, 10, day.AddHours(14), 1m, "afternoon");
+                AddEntry(1, 10, day.AddHours(-1), 1m, "day before");
+                FormViewLog viewer = Open();
+                Ui.Find<DateTimePicker>(viewer, "dateTimePickerStartDate").Value = day.AddHours(1);
+                Ui.Find<DateTimePicker>(viewer, "dateTimePickerEndDate").Value = day.AddHours(1);
+                Assert.Equal(new[] { "afternoon" }, Notes(viewer));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", tz);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
+        [Fact]
         public void EditChangesTheRow()
         {
             AddCustomer(1, "Acme Ltd", "Acme");
@@ -149,6 +172,7 @@ namespace _CALBEZA_Software.Tests
             AddCustomer(1, "Acme Ltd", "Acme");
             AddEntry(1, 10, DateTime.Now.AddHours(-3), 1.5m, "design \"v2\"");
             AddEntry(1, 10, DateTime.Now.AddHours(-2), 2m, "review");
+            new DbTimeLog().AddTimeLog(new TblTimeLog { CustomerId = 1, ProjectId = 10, StartDate = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss"), Note = "open" });
             FormViewLog viewer = Open();
             Ui.Find<ComboBox>(viewer, "comboBoxCustomers").SelectedItem = "Acme Ltd";
             SelectAll(viewer);
@@ -168,6 +192,7 @@ namespace _CALBEZA_Software.Tests
             string today = DateTime.UtcNow.ToString("yyyy-MM-dd");
             Assert.Contains(today + ",2,2,\"review\"", csv);
             Assert.Contains(",1.5,1.5,\"design \"\"v2\"\"\"", csv);
+            Assert.Contains(Environment.NewLine + ",0,0,\"open\"", csv);
         }
     }
 }
